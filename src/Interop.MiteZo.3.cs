@@ -183,6 +183,17 @@ namespace MiteZo
         int ValidateUser([InAttribute()] [MarshalAs(UnmanagedType.BStr)] string sURL);
     }
 
+    /// <summary>
+    /// The coclass interface: it carries IHooks' GUID and names HooksClass, so a client writes
+    /// new Hooks() and gets a HooksClass with the hooks methods and events.
+    /// </summary>
+    [GuidAttribute("C5916B45-A7EB-4919-A742-AD47AE3AE996")]
+    [CoClass(typeof(HooksClass))]
+    [ComImport()]
+    public interface Hooks : IHooks, _IHooksEvents_Event
+    {
+    }
+
     [TypeLibTypeAttribute(4160)]
     [GuidAttribute("667ADD3B-AB3D-4C5A-80EC-133ED644D2E1")]
     [ComImport()]

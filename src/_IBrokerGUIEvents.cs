@@ -28,12 +28,20 @@ namespace MiteZo
         void OnBrokerRowDblClick([MarshalAs(UnmanagedType.BStr)] string sCategoryKey, [MarshalAs(UnmanagedType.BStr)] string sRowKey);
     }
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IBrokerGUIEvents_OnBrokerContextMenuCommandEventHandler([MarshalAs(UnmanagedType.BStr)] string sContextCommandKey, ref Array ppsaRowKeys);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IBrokerGUIEvents_OnBrokerMainMenuCommandEventHandler([MarshalAs(UnmanagedType.BStr)] string sMenuCommandKey);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IBrokerGUIEvents_OnBrokerRowDblClickEventHandler([MarshalAs(UnmanagedType.BStr)] string sCategoryKey, [MarshalAs(UnmanagedType.BStr)] string sRowKey);
+
+    [ComEventInterface(typeof(_IBrokerGUIEvents), typeof(_IBrokerGUIEvents_EventProvider)), ComVisible(false)]
+    public interface _IBrokerGUIEvents_Event
+    {
+        event _IBrokerGUIEvents_OnBrokerContextMenuCommandEventHandler OnBrokerContextMenuCommand;
+        event _IBrokerGUIEvents_OnBrokerMainMenuCommandEventHandler OnBrokerMainMenuCommand;
+        event _IBrokerGUIEvents_OnBrokerRowDblClickEventHandler OnBrokerRowDblClick;
+    }
 }

@@ -96,77 +96,108 @@ namespace MiteZo
     }
 
     /// <summary>
-    /// Each delegate below is hidden from COM (ComVisible false, TypeLibType 0x10 for FHidden) and
-    /// copies the parameter list of the interface method with the same name. Changing a method's
-    /// signature needs the same change to its delegate.
+    /// Each delegate below is hidden from COM (ComVisible false; C# allows no TypeLibType on a
+    /// delegate) and copies the parameter list of the interface method with the same name.
+    /// Changing a method's signature needs the same change to its delegate.
     /// </summary>
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnAppClosingEventHandler();
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnBarsChangedEventHandler(int lHandle);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnBarsReceivedEventHandler(int lHandle);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnCancelAllOrdersEventHandler();
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnCancelAndReplaceEventHandler([MarshalAs(UnmanagedType.BStr)] string sOrderID, double dQuantity, double dLimitPrice, double dStopPrice);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnCancelOrderByOrderIDEventHandler([MarshalAs(UnmanagedType.BStr)] string sOrderID);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnCancelOrderEventHandler([MarshalAs(UnmanagedType.BStr)] string sSymbol);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnCloseAllPositionsEventHandler();
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnClosePositionEventHandler([MarshalAs(UnmanagedType.BStr)] string sSymbol);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnEntitledValidEventHandler();
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnIntervalGroupChangeEventEventHandler([MarshalAs(UnmanagedType.BStr)] string sSymbol, int lGroupNum, int crGroupColor);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnLoadingLayoutOrPageEventHandler([MarshalAs(UnmanagedType.BStr)] string sLayout);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnPlaceOrderEventHandler([MarshalAs(UnmanagedType.BStr)] string sXML);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnQuoteChangedEventHandler([MarshalAs(UnmanagedType.BStr)] string sSymbol);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnSavingLayoutOrPageEventHandler([MarshalAs(UnmanagedType.BStr)] string sLayout);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnSymbolChangedEventHandler([MarshalAs(UnmanagedType.BStr)] string sSymbol);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnSymbolGroupChangeEventEventHandler([MarshalAs(UnmanagedType.BStr)] string sSymbol, int lGroupNum, int crGroupColor);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnTimeSalesAbsoluteBaseChangedEventHandler(int lHandle, int lBaseDelta);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnTimeSalesChangedEventHandler(int lHandle);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnWindowClosingEventHandler(int hWND, int hParentWnd, [ComAliasName("MiteZo.windowTypeFlags")] windowTypeFlags wtf);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnWindowOpenEventHandler(int hWND, int hParentWnd, [ComAliasName("MiteZo.windowTypeFlags")] windowTypeFlags wtf);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnWindowPosChangingEventHandler(int hWND, int hParentWnd, [ComAliasName("MiteZo.windowTypeFlags")] windowTypeFlags wtf);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _IHooksEvents_OnWindowSymbolChangeEventHandler(int hWND, int hParentWnd, [MarshalAs(UnmanagedType.BStr)] string sSymbol, [ComAliasName("MiteZo.windowTypeFlags")] windowTypeFlags wtf);
 
+    /// <summary>
+    /// The managed view of _IHooksEvents: one event per callback. The runtime hands += and -= to
+    /// the event provider named here, which advises a sink on the source's connection point.
+    /// </summary>
+    [ComEventInterface(typeof(_IHooksEvents), typeof(_IHooksEvents_EventProvider)), ComVisible(false)]
+    public interface _IHooksEvents_Event
+    {
+        event _IHooksEvents_OnAppClosingEventHandler OnAppClosing;
+        event _IHooksEvents_OnBarsChangedEventHandler OnBarsChanged;
+        event _IHooksEvents_OnBarsReceivedEventHandler OnBarsReceived;
+        event _IHooksEvents_OnCancelAllOrdersEventHandler OnCancelAllOrders;
+        event _IHooksEvents_OnCancelAndReplaceEventHandler OnCancelAndReplace;
+        event _IHooksEvents_OnCancelOrderByOrderIDEventHandler OnCancelOrderByOrderID;
+        event _IHooksEvents_OnCancelOrderEventHandler OnCancelOrder;
+        event _IHooksEvents_OnCloseAllPositionsEventHandler OnCloseAllPositions;
+        event _IHooksEvents_OnClosePositionEventHandler OnClosePosition;
+        event _IHooksEvents_OnEntitledValidEventHandler OnEntitledValid;
+        event _IHooksEvents_OnIntervalGroupChangeEventEventHandler OnIntervalGroupChangeEvent;
+        event _IHooksEvents_OnLoadingLayoutOrPageEventHandler OnLoadingLayoutOrPage;
+        event _IHooksEvents_OnPlaceOrderEventHandler OnPlaceOrder;
+        event _IHooksEvents_OnQuoteChangedEventHandler OnQuoteChanged;
+        event _IHooksEvents_OnSavingLayoutOrPageEventHandler OnSavingLayoutOrPage;
+        event _IHooksEvents_OnSymbolChangedEventHandler OnSymbolChanged;
+        event _IHooksEvents_OnSymbolGroupChangeEventEventHandler OnSymbolGroupChangeEvent;
+        event _IHooksEvents_OnTimeSalesAbsoluteBaseChangedEventHandler OnTimeSalesAbsoluteBaseChanged;
+        event _IHooksEvents_OnTimeSalesChangedEventHandler OnTimeSalesChanged;
+        event _IHooksEvents_OnWindowClosingEventHandler OnWindowClosing;
+        event _IHooksEvents_OnWindowOpenEventHandler OnWindowOpen;
+        event _IHooksEvents_OnWindowPosChangingEventHandler OnWindowPosChanging;
+        event _IHooksEvents_OnWindowSymbolChangeEventHandler OnWindowSymbolChange;
+    }
 }
