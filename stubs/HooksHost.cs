@@ -11,7 +11,7 @@ namespace MiteZo
     using System.Linq;
     using System.Runtime.InteropServices;
 
-    public class HooksHost : HooksClass, UCOMIConnectionPointContainer
+    public partial class HooksHost : HooksClass, UCOMIConnectionPointContainer
     {
         static HooksHost()
         {
