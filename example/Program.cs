@@ -71,6 +71,27 @@ namespace MiteZo.Example
             hooks.SetGroupSymbol("MSFT", 1);
             Console.WriteLine("Entitled: {0} ({1})", hooks.ValidateUser("https://entitlement.invalid/check"), hooks.GetIsEntitledError());
 
+            var broker = (IBrokerGUI)hooks;
+            ((_IBrokerGUIEvents_Event)hooks).OnBrokerMainMenuCommand += key => Console.WriteLine("Event: broker menu command " + key);
+            broker.SetBrokerName("Example broker");
+            broker.AddBrokerCategory("acct", "Accounts");
+            broker.AddBrokerCategoryColumn("acct", 1, 120, "name", "Account");
+            broker.AddBrokerCategoryColumn("acct", 0, 80, "cash", "Cash");
+            broker.AddBrokerCategoryRow("acct", "a1", 0);
+            broker.AddBrokerCategoryRow("acct", "a2", 1);
+            broker.SetBrokerCellData("acct", "name", "a1", "Margin");
+            broker.SetBrokerCellData("acct", "cash", "a1", "25000.00");
+            broker.SetBrokerCellData("acct", "name", "a2", "Cash");
+            broker.SetBrokerCellBold("acct", "name", "a2", 1);
+            Console.WriteLine("Cell a1 cash: {0}, a2 name bold: {1}, a2 cash: \"{2}\"", broker.GetBrokerCellData("acct", "cash", "a1"),
+                broker.GetBrokerCellBold("acct", "name", "a2"), broker.GetBrokerCellData("acct", "cash", "a2"));
+            broker.AddBrokerMainMenuCommand("refresh", "Refresh accounts");
+            broker.AddBrokerOrder("o1", "MSFT", transactionTypeFlags.ttfBUY, orderTypeFlags.otfLIMIT, expiryFlags.efDAY, 100, "SMART", 410.00, 0, day);
+            broker.UpdateBrokerOrder("o1", 60, 410.05, 0, day.AddMinutes(5));
+            broker.AddBrokerExecution("e1", "MSFT", 40, "SMART", 410.05, day.AddMinutes(5), transactionTypeFlags.ttfBUY);
+            broker.AddBrokerPosition("p1", "MSFT", 40);
+            host.RaiseBrokerGUIEvent(e => e.OnBrokerMainMenuCommand("refresh"));
+
             Console.WriteLine();
             Console.Write(host.Show());
         }
