@@ -39,8 +39,8 @@ namespace MiteZo
         private readonly Dictionary<int, TimeSalesRequest> timeSalesRequests = new Dictionary<int, TimeSalesRequest>();
         private readonly SortedDictionary<int, Window> windows = new SortedDictionary<int, Window>();
         private readonly SortedDictionary<int, string> groups = new SortedDictionary<int, string>();
-        private readonly int mainWindow = 1;
-        private int lastHandle = 1, lastOrderWindow, statusFG, statusBG;
+        private const int mainWindow = 1;
+        private int lastHandle = mainWindow, lastOrderWindow, statusFG, statusBG;
         private bool absoluteIndexing;
         private string application, linkedSymbol, statusText, entitlementURL;
         private supportFlags support;
