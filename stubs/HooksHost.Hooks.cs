@@ -132,13 +132,22 @@ namespace MiteZo
             }
         }
 
+        /// <summary>
+        /// Kind, price range, volume and, where its switch is set, the exchange list of the entry's
+        /// kind (trades or bids and asks). The stand-in reads an exchange list as exchange codes
+        /// separated by commas, spaces around a code ignored.
+        /// </summary>
         private static bool Passes(TimeSalesFilter filter, TimeSalesData data)
         {
-            bool kind = data.DataType == timeSalesDataFlags.tsdTRADE ? filter.bTrades != 0
+            bool trade = data.DataType == timeSalesDataFlags.tsdTRADE;
+            bool kind = trade ? filter.bTrades != 0
                 : data.DataType != timeSalesDataFlags.tsdNA && filter.bQuotes != 0;
+            int filterExchanges = trade ? filter.bFilterTradeExchanges : filter.bFilterQuoteExchanges;
+            string exchanges = trade ? filter.sTradeExchangesList : filter.sQuoteExchangesList;
             return kind
                 && (filter.bFilterPrice == 0 || (data.dPrice >= filter.dMinPrice && data.dPrice <= filter.dMaxPrice))
-                && (filter.bFilterVolume == 0 || data.lSize >= filter.lVolume);
+                && (filter.bFilterVolume == 0 || data.lSize >= filter.lVolume)
+                && (filterExchanges == 0 || (exchanges ?? "").Split(',').Any(code => code.Trim() == data.sExchange));
         }
 
         public override int get_RequestTimeSales(ref TimeSalesFilter tsFilter)
