@@ -157,8 +157,9 @@ namespace MiteZo {
         public void remove_OnBrokerRowDblClick(_IBrokerGUIEvents_OnBrokerRowDblClickEventHandler value) {
             lock(this) {
                 // Count is read before any removal. That value tells whether the sink about to be
-                // removed is the last one in the list.
-                int tmp = m_aEventSinkHelpers.Count;
+                // removed is the last one in the list. With no list, before the first add or after
+                // the last removal, it is 0 and nothing is removed.
+                int tmp = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int i = 0; (i < tmp); i = (i + 1)) {
                     _IBrokerGUIEvents_SinkHelper _sinkHelper = ((_IBrokerGUIEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                     // Delegate Equals matches on target and method, so a new delegate built from
@@ -213,7 +214,7 @@ namespace MiteZo {
         /// </summary>
         public void remove_OnBrokerContextMenuCommand(_IBrokerGUIEvents_OnBrokerContextMenuCommandEventHandler value) {
             lock(this) {
-                int tmp = m_aEventSinkHelpers.Count;
+                int tmp = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int i = 0; (i < tmp); i = (i + 1)) {
                     _IBrokerGUIEvents_SinkHelper _sinkHelper = ((_IBrokerGUIEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                     if (((_sinkHelper.m_OnBrokerContextMenuCommandDelegate != null) 
@@ -254,7 +255,7 @@ namespace MiteZo {
         /// </summary>
         public void remove_OnBrokerMainMenuCommand(_IBrokerGUIEvents_OnBrokerMainMenuCommandEventHandler value) {
             lock(this) {
-                int tmp = m_aEventSinkHelpers.Count;
+                int tmp = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int i = 0; (i < tmp); i = (i + 1)) {
                     _IBrokerGUIEvents_SinkHelper _sinkHelper = ((_IBrokerGUIEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                     if (((_sinkHelper.m_OnBrokerMainMenuCommandDelegate != null) 

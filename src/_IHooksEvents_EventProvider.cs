@@ -55,7 +55,7 @@ namespace MiteZo {
         /// </summary>
         private void Remove(Func<_IHooksEvents_SinkHelper, Delegate> field, Delegate value) {
             lock(this) {
-                int tmp = m_aEventSinkHelpers.Count;
+                int tmp = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int i = 0; (i < tmp); i = (i + 1)) {
                     _IHooksEvents_SinkHelper _sinkHelper = ((_IHooksEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                     if (((field(_sinkHelper) != null) 

@@ -115,11 +115,13 @@ public class EventTests
             fire = s => host.RaiseBrokerGUIEvent(e => e.OnBrokerMainMenuCommand(s));
         }
 
+        remove(first);
         add(first); add(second); fire("a");
         remove(first); fire("b");
         add(second); fire("c");
         remove(second); fire("d");
         remove(second); fire("e");
+        remove(second);
         add(first); fire("f");
 
         Assert.Equal(new[] { "first a", "second a", "second b", "second c", "second c", "second d", "first f" }, calls);
