@@ -1,7 +1,7 @@
 /*
- * The other part of the broker events provider: the three events of _IBrokerGUIEvents_Event,
- * implemented explicitly and handed on to the add_ and remove_ methods, and the cleanup that
- * Dispose runs.
+ * The other part of the broker events provider, whose fields and add_ and remove_ methods are in
+ * EventSinks.cs: the three events of _IBrokerGUIEvents_Event, implemented explicitly and handed on
+ * to those methods, and the cleanup that Dispose runs.
  */
 namespace MiteZo {
     using System;
