@@ -43,25 +43,25 @@ namespace MiteZo {
         /// The source calls every advised sink for each event, including sinks created for other
         /// events, so the null check makes those sinks ignore calls meant for someone else.
         /// </summary>
-        public void OnBrokerRowDblClick(string BstrID, string BstrSlavedSymbol) {
+        public void OnBrokerRowDblClick(string sCategoryKey, string sRowKey) {
             if (m_OnBrokerRowDblClickDelegate != null) {
-                m_OnBrokerRowDblClickDelegate(BstrID, BstrSlavedSymbol);
+                m_OnBrokerRowDblClickDelegate(sCategoryKey, sRowKey);
             }
         }
 
         /// <summary>
-        /// VarID is passed by reference, so a handler that assigns a new array to it hands that
+        /// ppsaRowKeys is passed by reference, so a handler that assigns a new array to it hands that
         /// reference back to this method's caller.
         /// </summary>
-        public void OnBrokerContextMenuCommand(string BstrID, ref Array VarID) {
+        public void OnBrokerContextMenuCommand(string sContextCommandKey, ref Array ppsaRowKeys) {
             if (m_OnBrokerContextMenuCommandDelegate != null) {
-                m_OnBrokerContextMenuCommandDelegate(BstrID, ref VarID);
+                m_OnBrokerContextMenuCommandDelegate(sContextCommandKey, ref ppsaRowKeys);
             }
         }
 
-        public void OnBrokerMainMenuCommand(string BstrID) {
+        public void OnBrokerMainMenuCommand(string sMenuCommandKey) {
             if (m_OnBrokerMainMenuCommandDelegate != null) {
-                m_OnBrokerMainMenuCommandDelegate(BstrID);
+                m_OnBrokerMainMenuCommandDelegate(sMenuCommandKey);
             }
         }
         
@@ -326,7 +326,7 @@ namespace MiteZo {
 
         /// <summary>
         /// Null unless a handler was attached for time-and-sales changes. Its callback passes only
-        /// the graph window handle.
+        /// the time-and-sales handle.
         /// </summary>
         public _IHooksEvents_OnTimeSalesChangedEventHandler m_OnTimeSalesChangedDelegate;
 
@@ -368,9 +368,9 @@ namespace MiteZo {
             }
         }
 
-        public void OnTimeSalesAbsoluteBaseChanged(int hWndGraph, int openTime) {
+        public void OnTimeSalesAbsoluteBaseChanged(int lHandle, int lBaseDelta) {
             if (m_OnTimeSalesAbsoluteBaseChangedDelegate != null) {
-                m_OnTimeSalesAbsoluteBaseChangedDelegate(hWndGraph, openTime);
+                m_OnTimeSalesAbsoluteBaseChangedDelegate(lHandle, lBaseDelta);
             }
         }
 
@@ -378,25 +378,25 @@ namespace MiteZo {
         /// Window handles arrive as int values. They are passed on unchanged, together with the
         /// window type flags.
         /// </summary>
-        public void OnWindowSymbolChange(int MainHWND, int hWndActiveChild, string bstrSymbol, windowTypeFlags newWindowType) {
+        public void OnWindowSymbolChange(int hWND, int hParentWnd, string sSymbol, windowTypeFlags wtf) {
             if (m_OnWindowSymbolChangeDelegate != null) {
-                m_OnWindowSymbolChangeDelegate(MainHWND, hWndActiveChild, bstrSymbol, newWindowType);
+                m_OnWindowSymbolChangeDelegate(hWND, hParentWnd, sSymbol, wtf);
             }
         }
 
         /// <summary>
-        /// All three arguments are forwarded as received. Nothing here interprets dataString or the
-        /// two integer parameters.
+        /// All three arguments are forwarded as received. Nothing here interprets sSymbol, the group
+        /// number or the group colour.
         /// </summary>
-        public void OnIntervalGroupChangeEvent(string dataString, int parameter1, int parameter2) {
+        public void OnIntervalGroupChangeEvent(string sSymbol, int lGroupNum, int crGroupColor) {
             if (m_OnIntervalGroupChangeEventDelegate != null) {
-                m_OnIntervalGroupChangeEventDelegate(dataString, parameter1, parameter2);
+                m_OnIntervalGroupChangeEventDelegate(sSymbol, lGroupNum, crGroupColor);
             }
         }
 
-        public void OnSymbolGroupChangeEvent(string dataString, int parameter1, int parameter2) {
+        public void OnSymbolGroupChangeEvent(string sSymbol, int lGroupNum, int crGroupColor) {
             if (m_OnSymbolGroupChangeEventDelegate != null) {
-                m_OnSymbolGroupChangeEventDelegate(dataString, parameter1, parameter2);
+                m_OnSymbolGroupChangeEventDelegate(sSymbol, lGroupNum, crGroupColor);
             }
         }
 
@@ -418,37 +418,37 @@ namespace MiteZo {
             }
         }
 
-        public void OnWindowPosChanging(int MainHWND, int hWndActiveChild, windowTypeFlags windowType) {
+        public void OnWindowPosChanging(int hWND, int hParentWnd, windowTypeFlags wtf) {
             if (m_OnWindowPosChangingDelegate != null) {
-                m_OnWindowPosChangingDelegate(MainHWND, hWndActiveChild, windowType);
+                m_OnWindowPosChangingDelegate(hWND, hParentWnd, wtf);
             }
         }
 
-        public void OnWindowClosing(int MainHWND, int hWndActiveChild, windowTypeFlags windowType) {
+        public void OnWindowClosing(int hWND, int hParentWnd, windowTypeFlags wtf) {
             if (m_OnWindowClosingDelegate != null) {
-                m_OnWindowClosingDelegate(MainHWND, hWndActiveChild, windowType);
+                m_OnWindowClosingDelegate(hWND, hParentWnd, wtf);
             }
         }
 
-        public void OnWindowOpen(int MainHWND, int hWndActiveChild, windowTypeFlags windowType) {
+        public void OnWindowOpen(int hWND, int hParentWnd, windowTypeFlags wtf) {
             if (m_OnWindowOpenDelegate != null) {
-                m_OnWindowOpenDelegate(MainHWND, hWndActiveChild, windowType);
+                m_OnWindowOpenDelegate(hWND, hParentWnd, wtf);
             }
         }
 
-        public void OnTimeSalesChanged(int hWndGraph) {
+        public void OnTimeSalesChanged(int lHandle) {
             if (m_OnTimeSalesChangedDelegate != null) {
-                m_OnTimeSalesChangedDelegate(hWndGraph);
+                m_OnTimeSalesChangedDelegate(lHandle);
             }
         }
 
         /// <summary>
-        /// The stop, limit and price values are passed through as doubles, with no checks or
+        /// The quantity, limit and stop values are passed through as doubles, with no checks or
         /// rounding.
         /// </summary>
-        public void OnCancelAndReplace(string orderID, double newOrderStop, double newOrderLimit, double newOrderPrice) {
+        public void OnCancelAndReplace(string sOrderID, double dQuantity, double dLimitPrice, double dStopPrice) {
             if (m_OnCancelAndReplaceDelegate != null) {
-                m_OnCancelAndReplaceDelegate(orderID, newOrderStop, newOrderLimit, newOrderPrice);
+                m_OnCancelAndReplaceDelegate(sOrderID, dQuantity, dLimitPrice, dStopPrice);
             }
         }
 
@@ -459,17 +459,17 @@ namespace MiteZo {
         }
 
         /// <summary>
-        /// Only the account string is forwarded. The handler decides what to do with it.
+        /// Only the symbol string is forwarded. The handler decides what to do with it.
         /// </summary>
-        public void OnClosePosition(string bstrAcct) {
+        public void OnClosePosition(string sSymbol) {
             if (m_OnClosePositionDelegate != null) {
-                m_OnClosePositionDelegate(bstrAcct);
+                m_OnClosePositionDelegate(sSymbol);
             }
         }
 
-        public void OnCancelOrder(string sOrderID) {
+        public void OnCancelOrder(string sSymbol) {
             if (m_OnCancelOrderDelegate != null) {
-                m_OnCancelOrderDelegate(sOrderID);
+                m_OnCancelOrderDelegate(sSymbol);
             }
         }
 
@@ -494,15 +494,15 @@ namespace MiteZo {
             }
         }
 
-        public void OnBarsReceived(int hWndGraph) {
+        public void OnBarsReceived(int lHandle) {
             if (m_OnBarsReceivedDelegate != null) {
-                m_OnBarsReceivedDelegate(hWndGraph);
+                m_OnBarsReceivedDelegate(lHandle);
             }
         }
 
-        public void OnBarsChanged(int hWndGraph) {
+        public void OnBarsChanged(int lHandle) {
             if (m_OnBarsChangedDelegate != null) {
-                m_OnBarsChangedDelegate(hWndGraph);
+                m_OnBarsChangedDelegate(lHandle);
             }
         }
 
