@@ -99,33 +99,14 @@ namespace MiteZo {
         private UCOMIConnectionPoint m_ConnectionPoint;
 
         /// <summary>
-        /// Looks up the connection point for the event interface identified by the GUID below and
-        /// starts a new, empty sink list. It runs only when m_ConnectionPoint is null, under the
-        /// caller's lock.
+        /// Looks up the connection point for _IBrokerGUIEvents and starts a new, empty sink list. It
+        /// runs only when m_ConnectionPoint is null, under the caller's lock.
         /// </summary>
         private void Init() {
-            UCOMIConnectionPoint tmp0 = null;
-            Guid tmp1 = new Guid(new byte[] {
-                        110,
-                        218,
-                        54,
-                        41,
-                        248,
-                        122,
-                        193,
-                        73,
-                        144,
-                        195,
-                        115,
-                        189,
-                        241,
-                        239,
-                        119,
-                        254});
+            Guid iid = typeof(_IBrokerGUIEvents).GUID;
             // Asks the container for the connection point matching that interface identifier. The
             // result comes back through the out parameter.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp1, out tmp0);
-            m_ConnectionPoint = tmp0;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             // A new list is created on every Init, so sinks from an earlier attach cycle never mix
             // with new ones.
             m_aEventSinkHelpers = new ArrayList();
@@ -141,12 +122,10 @@ namespace MiteZo {
                 // A separate sink per handler gives each handler its own cookie, so it can be
                 // detached without affecting the others.
                 _IBrokerGUIEvents_SinkHelper _sinkHelper = new _IBrokerGUIEvents_SinkHelper();
-                int tmp = 0;
                 // Advise runs before the delegate is stored and before the sink is listed. If
                 // Advise throws, nothing has been added, and the list still matches what is
                 // advised.
-                m_ConnectionPoint.Advise(_sinkHelper, out tmp);
-                _sinkHelper.m_dwCookie = tmp;
+                m_ConnectionPoint.Advise(_sinkHelper, out _sinkHelper.m_dwCookie);
                 _sinkHelper.m_OnBrokerRowDblClickDelegate = value;
                 // Adding the same handler twice creates two sinks, and the source will call it
                 // twice per event until both are removed.
@@ -159,22 +138,21 @@ namespace MiteZo {
                 // Count is read before any removal. That value tells whether the sink about to be
                 // removed is the last one in the list. With no list, before the first add or after
                 // the last removal, it is 0 and nothing is removed.
-                int tmp = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
-                for (int i = 0; (i < tmp); i = (i + 1)) {
-                    _IBrokerGUIEvents_SinkHelper _sinkHelper = ((_IBrokerGUIEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++) {
+                    _IBrokerGUIEvents_SinkHelper _sinkHelper = (_IBrokerGUIEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Delegate Equals matches on target and method, so a new delegate built from
                     // the same method and object finds the sink. With duplicate handlers, only the
                     // first match is removed, because of the break below.
-                    if (((_sinkHelper.m_OnBrokerRowDblClickDelegate != null) 
-                                && _sinkHelper.m_OnBrokerRowDblClickDelegate.Equals(value))) {
+                    if (_sinkHelper.m_OnBrokerRowDblClickDelegate != null && _sinkHelper.m_OnBrokerRowDblClickDelegate.Equals(value)) {
                         m_aEventSinkHelpers.RemoveAt(i);
                         // Detaches just this sink. Example: with two handlers advised under
                         // different cookies, removing one unadvises only its own cookie, and the
                         // other handler keeps receiving events.
                         m_ConnectionPoint.Unadvise(_sinkHelper.m_dwCookie);
-                        // tmp was taken before RemoveAt, so a value of 1 means the list is now
+                        // count was taken before RemoveAt, so a value of 1 means the list is now
                         // empty.
-                        if ((tmp == 1)) {
+                        if (count == 1) {
                             // Drops the reference to the connection point and clears both fields,
                             // which returns the provider to its initial state. The next add then
                             // runs Init again.
@@ -200,9 +178,7 @@ namespace MiteZo {
                     Init();
                 }
                 _IBrokerGUIEvents_SinkHelper _sinkHelper = new _IBrokerGUIEvents_SinkHelper();
-                int tmp = 0;
-                m_ConnectionPoint.Advise(_sinkHelper, out tmp);
-                _sinkHelper.m_dwCookie = tmp;
+                m_ConnectionPoint.Advise(_sinkHelper, out _sinkHelper.m_dwCookie);
                 _sinkHelper.m_OnBrokerContextMenuCommandDelegate = value;
                 m_aEventSinkHelpers.Add(_sinkHelper);
             }
@@ -214,14 +190,13 @@ namespace MiteZo {
         /// </summary>
         public void remove_OnBrokerContextMenuCommand(_IBrokerGUIEvents_OnBrokerContextMenuCommandEventHandler value) {
             lock(this) {
-                int tmp = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
-                for (int i = 0; (i < tmp); i = (i + 1)) {
-                    _IBrokerGUIEvents_SinkHelper _sinkHelper = ((_IBrokerGUIEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-                    if (((_sinkHelper.m_OnBrokerContextMenuCommandDelegate != null) 
-                                && _sinkHelper.m_OnBrokerContextMenuCommandDelegate.Equals(value))) {
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++) {
+                    _IBrokerGUIEvents_SinkHelper _sinkHelper = (_IBrokerGUIEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if (_sinkHelper.m_OnBrokerContextMenuCommandDelegate != null && _sinkHelper.m_OnBrokerContextMenuCommandDelegate.Equals(value)) {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(_sinkHelper.m_dwCookie);
-                        if ((tmp == 1)) {
+                        if (count == 1) {
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
                             m_aEventSinkHelpers = null;
@@ -241,9 +216,7 @@ namespace MiteZo {
                     Init();
                 }
                 _IBrokerGUIEvents_SinkHelper _sinkHelper = new _IBrokerGUIEvents_SinkHelper();
-                int tmp = 0;
-                m_ConnectionPoint.Advise(_sinkHelper, out tmp);
-                _sinkHelper.m_dwCookie = tmp;
+                m_ConnectionPoint.Advise(_sinkHelper, out _sinkHelper.m_dwCookie);
                 _sinkHelper.m_OnBrokerMainMenuCommandDelegate = value;
                 m_aEventSinkHelpers.Add(_sinkHelper);
             }
@@ -255,14 +228,13 @@ namespace MiteZo {
         /// </summary>
         public void remove_OnBrokerMainMenuCommand(_IBrokerGUIEvents_OnBrokerMainMenuCommandEventHandler value) {
             lock(this) {
-                int tmp = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
-                for (int i = 0; (i < tmp); i = (i + 1)) {
-                    _IBrokerGUIEvents_SinkHelper _sinkHelper = ((_IBrokerGUIEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-                    if (((_sinkHelper.m_OnBrokerMainMenuCommandDelegate != null) 
-                                && _sinkHelper.m_OnBrokerMainMenuCommandDelegate.Equals(value))) {
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++) {
+                    _IBrokerGUIEvents_SinkHelper _sinkHelper = (_IBrokerGUIEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if (_sinkHelper.m_OnBrokerMainMenuCommandDelegate != null && _sinkHelper.m_OnBrokerMainMenuCommandDelegate.Equals(value)) {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(_sinkHelper.m_dwCookie);
-                        if ((tmp == 1)) {
+                        if (count == 1) {
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
                             m_aEventSinkHelpers = null;
@@ -278,7 +250,7 @@ namespace MiteZo {
         /// point container interface. No lookup happens here; it waits for the first add.
         /// </summary>
         public _IBrokerGUIEvents_EventProvider(object container) {
-            m_ConnectionPointContainer = ((UCOMIConnectionPointContainer)(container));
+            m_ConnectionPointContainer = (UCOMIConnectionPointContainer)container;
         }
 
         /// <summary>

@@ -24,10 +24,8 @@ namespace MiteZo {
         /// runs only when m_ConnectionPoint is null, under the caller's lock.
         /// </summary>
         private void Init() {
-            UCOMIConnectionPoint tmp0 = null;
-            Guid tmp1 = typeof(_IHooksEvents).GUID;
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp1, out tmp0);
-            m_ConnectionPoint = tmp0;
+            Guid iid = typeof(_IHooksEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -41,9 +39,7 @@ namespace MiteZo {
                     Init();
                 }
                 _IHooksEvents_SinkHelper _sinkHelper = new _IHooksEvents_SinkHelper();
-                int tmp = 0;
-                m_ConnectionPoint.Advise(_sinkHelper, out tmp);
-                _sinkHelper.m_dwCookie = tmp;
+                m_ConnectionPoint.Advise(_sinkHelper, out _sinkHelper.m_dwCookie);
                 store(_sinkHelper);
                 m_aEventSinkHelpers.Add(_sinkHelper);
             }
@@ -55,14 +51,13 @@ namespace MiteZo {
         /// </summary>
         private void Remove(Func<_IHooksEvents_SinkHelper, Delegate> field, Delegate value) {
             lock(this) {
-                int tmp = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
-                for (int i = 0; (i < tmp); i = (i + 1)) {
-                    _IHooksEvents_SinkHelper _sinkHelper = ((_IHooksEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-                    if (((field(_sinkHelper) != null) 
-                                && field(_sinkHelper).Equals(value))) {
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++) {
+                    _IHooksEvents_SinkHelper _sinkHelper = (_IHooksEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if (field(_sinkHelper) != null && field(_sinkHelper).Equals(value)) {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(_sinkHelper.m_dwCookie);
-                        if ((tmp == 1)) {
+                        if (count == 1) {
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
                             m_aEventSinkHelpers = null;
@@ -189,7 +184,7 @@ namespace MiteZo {
         }
 
         public _IHooksEvents_EventProvider(object container) {
-            m_ConnectionPointContainer = ((UCOMIConnectionPointContainer)(container));
+            m_ConnectionPointContainer = (UCOMIConnectionPointContainer)container;
         }
 
         public void Dispose() {
