@@ -13,7 +13,7 @@ namespace MiteZo
     using System.Runtime.InteropServices;
     
     
-    [TypeLibTypeAttribute(4160)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [GuidAttribute("C5916B45-A7EB-4919-A742-AD47AE3AE996")]
     [ComImport()]
     public interface IHooks
@@ -194,7 +194,7 @@ namespace MiteZo
     {
     }
 
-    [TypeLibTypeAttribute(4160)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [GuidAttribute("667ADD3B-AB3D-4C5A-80EC-133ED644D2E1")]
     [ComImport()]
     public interface IBrokerGUI

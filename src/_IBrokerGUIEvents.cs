@@ -13,7 +13,7 @@ namespace MiteZo
     [Guid("2936DA6E-7AF8-49C1-90C3-73BDF1EF77FE")]
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType((short) 0x1000)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IBrokerGUIEvents
     {
         [DispId(1)]

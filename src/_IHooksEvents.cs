@@ -12,11 +12,10 @@ namespace MiteZo
     using System.Security;
 
     /// <summary>
-    /// TypeLibType 0x1000 is TypeLibTypeFlags.FDispatchable, and InterfaceIsIDispatch routes every
-    /// call through IDispatch::Invoke. Changing a DispId or a parameter type therefore breaks the
-    /// caller's binding even if the name stays the same.
+    /// InterfaceIsIDispatch routes every call through IDispatch::Invoke. Changing a DispId or a
+    /// parameter type therefore breaks the caller's binding even if the name stays the same.
     /// </summary>
-    [ComImport, Guid("3EBD5210-C4E9-4602-9268-20F0CB7B2584"), TypeLibType((short) 0x1000), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport, Guid("3EBD5210-C4E9-4602-9268-20F0CB7B2584"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IHooksEvents
     {
         [DispId(1)]
@@ -65,21 +64,17 @@ namespace MiteZo
         void OnWindowClosing(int hWND, int hParentWnd, [ComAliasName("MiteZo.windowTypeFlags")] windowTypeFlags wtf);
         [DispId(15)]
         void OnWindowPosChanging(int hWND, int hParentWnd, [ComAliasName("MiteZo.windowTypeFlags")] windowTypeFlags wtf);
-        /// <summary>
-        /// DispIds mix hex and decimal but stay consecutive: 0x10 is 16, 0x13 is 19, 20 follows,
-        /// then 0x15 is 21 up to 0x17 at 23.
-        /// </summary>
-        [DispId(0x10)]
+        [DispId(16)]
         void OnSavingLayoutOrPage([MarshalAs(UnmanagedType.BStr)] string sLayout);
-        [DispId(0x11)]
+        [DispId(17)]
         void OnLoadingLayoutOrPage([MarshalAs(UnmanagedType.BStr)] string sLayout);
-        [DispId(0x12)]
+        [DispId(18)]
         void OnAppClosing();
         /// <summary>
         /// The symbol-group and interval-group events have identical parameter lists and differ
         /// only by DispId, 19 versus 20.
         /// </summary>
-        [DispId(0x13)]
+        [DispId(19)]
         void OnSymbolGroupChangeEvent([MarshalAs(UnmanagedType.BStr)] string sSymbol, int lGroupNum, int crGroupColor);
         [DispId(20)]
         void OnIntervalGroupChangeEvent([MarshalAs(UnmanagedType.BStr)] string sSymbol, int lGroupNum, int crGroupColor);
@@ -87,11 +82,11 @@ namespace MiteZo
         /// Unlike the other window events, this one places the symbol between the parent handle and
         /// the window type.
         /// </summary>
-        [DispId(0x15)]
+        [DispId(21)]
         void OnWindowSymbolChange(int hWND, int hParentWnd, [MarshalAs(UnmanagedType.BStr)] string sSymbol, [ComAliasName("MiteZo.windowTypeFlags")] windowTypeFlags wtf);
-        [DispId(0x16)]
+        [DispId(22)]
         void OnTimeSalesAbsoluteBaseChanged(int lHandle, int lBaseDelta);
-        [DispId(0x17)]
+        [DispId(23)]
         void OnEntitledValid();
     }
 

@@ -1,5 +1,5 @@
 /*
- * Window kinds numbered 1 to 20, plus 0xff (255) for unknown. The numbers are sequential, not
+ * Window kinds numbered 1 to 20, plus 255 for unknown. The numbers are sequential, not
  * bits: wtfADVANCEDCHART (3) equals wtfQUOTEWINDOW | wtfBASICCHART. Test these values with
  * equality, never with a bit mask.
  */
@@ -24,11 +24,11 @@ namespace MiteZo
         wtfCHAT = 13,
         wtfQUOTEBOARD = 14,
         wtfTIMESALES = 15,
-        wtfMARKETPROFILE = 0x10,
-        wtfGBTICKET = 0x11,
-        wtfTICKER = 0x12,
-        wtfHEADLINES = 0x13,
+        wtfMARKETPROFILE = 16,
+        wtfGBTICKET = 17,
+        wtfTICKER = 18,
+        wtfHEADLINES = 19,
         wtfHEADLINESEXTERNAL = 20,
-        wtfUNKNOWN = 0xff
+        wtfUNKNOWN = 255
     }
 }
